@@ -7,11 +7,9 @@ namespace UnityEngine;
 
 public class Object
 {
-    public string name;
-
     public static GameObject Instantiate(GameObject original, Transform parent)
     {
-        GameObject clone = new GameObject(original.name);
+        GameObject clone = new GameObject(null);
         clone.transform.parent = parent;
         parent.children.Add(clone.transform);
         return clone;
@@ -35,11 +33,8 @@ public class GameObject : Object
     public Transform transform;
     List<Component> components = new();
 
-    public GameObject(string name)
-    {
-        this.name = name;
-        transform = AddComponent<Transform>();
-    }
+    // Nothing in src/ reads a name, so none is kept.
+    public GameObject(string name) => transform = AddComponent<Transform>();
 
     public T AddComponent<T>() where T : Component, new()
     {
@@ -59,7 +54,7 @@ public class Transform : Component
 {
     public Vector3 localPosition, localScale;
     public Quaternion localRotation;
-    public Transform parent;
+    internal Transform parent;
     internal List<Transform> children = new();
 
     public int childCount => children.Count;
