@@ -10,7 +10,7 @@ public class BoxRotation : MonoBehaviour
     private void Start()
     {
         // start off by picking a random direction to spin in
-        RotationAxis = Random.insideUnitSphere;
+        RotationAxis = Random.insideUnitSphere.normalized;
     }
 
 
